@@ -1,0 +1,36 @@
+namespace UserManagement
+{
+    public static class UserManageCls
+    {
+        public static UserLoginInfo mUserLoginInfo;
+
+        public const string SetUser = "Set";                    // 内置账户名，不在用户列表中显示
+        public const string DebugPassword = "20180808";         // 内置工程师卡号
+        public const string SetSupperPassword = "20181818";     // 内置管理员卡号
+
+        public delegate void delegateLogedUserChange(User logedUser);
+
+        public static event delegateLogedUserChange eventLogedUserChanged;
+
+        /// <summary>
+        /// 当前登录用户是否拥有该权限
+        /// </summary>
+        public static bool CheckAuthority(UserLoginInfo.AuthorDetailEnum detail)
+        {
+            User user = mUserLoginInfo.logedUser;
+            return user != null && user.UserAuthority != null && user.UserAuthority.AuthorityDetailList.Exists(obj => obj != null && obj.AuthorName == detail);
+        }
+
+        /// <summary>
+        /// 刷卡登录，卡号不存在则无人登录
+        /// </summary>
+        public static void Login(string password)
+        {
+            mUserLoginInfo.logedUser = mUserLoginInfo.UserLists.Find(obj => obj.Password == password);
+            if (eventLogedUserChanged != null)
+            {
+                eventLogedUserChanged(mUserLoginInfo.logedUser);
+            }
+        }
+    }
+}

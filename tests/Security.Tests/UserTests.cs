@@ -1,0 +1,60 @@
+using UserManagement;
+using Xunit;
+
+namespace Security.Tests
+{
+    public class UserTests : TestDatabase
+    {
+        [Fact]
+        public void NewUserIsStoredWithItsAuthorityAndCardAndLogged()
+        {
+            Assert.Equal("ok", new User("alice", "1001", FindAuthority("工程师")).New());
+
+            Info.Init();
+            User alice = FindUser("alice");
+            Assert.Equal("1001", alice.Password);
+            Assert.Equal("工程师", alice.UserAuthority.Name);
+            Assert.Equal(1, LogCount("新建用户", "alice"));
+        }
+
+        [Fact]
+        public void NewUserIsRefusedWhenNameOrCardExists()
+        {
+            new User("alice", "1001", FindAuthority("工程师")).New();
+            Info.Init();
+
+            Assert.Equal("已存在的用户，不能新建", new User("alice", "1002", FindAuthority("工程师")).New());
+            Assert.Equal("已存在的卡号，不能新建", new User("bob", "1001", FindAuthority("工程师")).New());
+            Assert.Equal("已存在的卡号，不能新建", new User("bob", UserManageCls.DebugPassword, FindAuthority("工程师")).New());
+        }
+
+        [Fact]
+        public void EditUserChangesAuthorityAndCardButNotAnUnchangedUser()
+        {
+            new User("alice", "1001", FindAuthority("工程师")).New();
+            Info.Init();
+
+            Assert.Equal("信息未修改！", new User("alice", "1001", FindAuthority("工程师")).Edit());
+            Assert.Equal("ok", new User("alice", "2002", FindAuthority("管理员")).Edit());
+            Assert.Equal("不存在的用户，不能修改", new User("nobody", "3003", FindAuthority("管理员")).Edit());
+
+            Info.Init();
+            Assert.Equal("2002", FindUser("alice").Password);
+            Assert.Equal("管理员", FindUser("alice").UserAuthority.Name);
+            Assert.Equal(1, LogCount("编辑用户", "alice"));
+        }
+
+        [Fact]
+        public void DeleteUserRemovesItFromTheDatabase()
+        {
+            new User("alice", "1001", FindAuthority("工程师")).New();
+            Info.Init();
+
+            Assert.Equal("ok", FindUser("alice").Delete());
+
+            Info.Init();
+            Assert.Null(FindUser("alice"));
+            Assert.Equal(1, LogCount("删除用户", "alice"));
+        }
+    }
+}
