@@ -180,7 +180,7 @@ namespace UserManagement
                 sql = sql + " where UserName = '" + SqlText(this.Name) + "'";
                 ret = SQLiteHelp.ExecuteNonQuery(UserLoginInfo.Set_UserInfo_File, sql);
 
-                UserManageCls.mUserLoginInfo.Write_Log(UserManageCls.mUserLoginInfo.logedUser.Name, "删除用户", this.Name, newName, this.Name);
+                UserManageCls.mUserLoginInfo.Write_Log(UserManageCls.mUserLoginInfo.logedUser.Name, "修改用户名", this.Name, newName, this.Name);
                 return ret;
             }
             catch (Exception em)
