@@ -27,6 +27,7 @@ namespace UserManagement
             this.rBtnDelete = new System.Windows.Forms.RadioButton();
             this.rBtnEdit = new System.Windows.Forms.RadioButton();
             this.rBtnNew = new System.Windows.Forms.RadioButton();
+            this.rBtnChangeName = new System.Windows.Forms.RadioButton();
             this.tabControl1 = new Custom_Control.mTabControl();
             this.tpUserSetting_User = new System.Windows.Forms.TabPage();
             this.gbUserPara = new Custom_Control.mGroupBox(this.components);
@@ -102,6 +103,7 @@ namespace UserManagement
             this.gbEditMode.Controls.Add(this.rBtnDelete);
             this.gbEditMode.Controls.Add(this.rBtnEdit);
             this.gbEditMode.Controls.Add(this.rBtnNew);
+            this.gbEditMode.Controls.Add(this.rBtnChangeName);
             this.gbEditMode.Location = new System.Drawing.Point(16, 14);
             this.gbEditMode.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
             this.gbEditMode.Name = "gbEditMode";
@@ -165,6 +167,17 @@ namespace UserManagement
             this.rBtnNew.TabIndex = 0;
             this.rBtnNew.Text = "新建";
             this.rBtnNew.UseVisualStyleBackColor = true;
+            // 
+            // rBtnChangeName
+            // 
+            this.rBtnChangeName.AutoSize = true;
+            this.rBtnChangeName.Location = new System.Drawing.Point(29, 47);
+            this.rBtnChangeName.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
+            this.rBtnChangeName.Name = "rBtnChangeName";
+            this.rBtnChangeName.Size = new System.Drawing.Size(73, 19);
+            this.rBtnChangeName.TabIndex = 0;
+            this.rBtnChangeName.Text = "重命名";
+            this.rBtnChangeName.UseVisualStyleBackColor = true;
             // 
             // tabControl1
             // 
@@ -489,6 +502,7 @@ namespace UserManagement
         private System.Windows.Forms.RadioButton rBtnDelete;
         private System.Windows.Forms.RadioButton rBtnEdit;
         private System.Windows.Forms.RadioButton rBtnNew;
+        private System.Windows.Forms.RadioButton rBtnChangeName;
         private Custom_Control.mGroupBox gbAuthorityPara;
         private System.Windows.Forms.Label LblUserNameNew;
         private System.Windows.Forms.Label LblAuthorityNameNew;

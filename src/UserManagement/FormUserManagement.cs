@@ -73,6 +73,7 @@ namespace UserManagement
             this.rBtnNew.CheckedChanged += new EventHandler(RBtnNew_CheckedChanged);
             this.rBtnDelete.CheckedChanged += new EventHandler(RBtnDelete_CheckedChanged);
             this.rBtnEdit.CheckedChanged += new EventHandler(RBtnEdit_CheckedChanged);
+            this.rBtnChangeName.CheckedChanged += new EventHandler(RBtnChangeName_CheckedChanged);
 
             //确认按键
             this.btn_userlogin.Click += new EventHandler(BtnOK_Click);
@@ -350,7 +351,21 @@ namespace UserManagement
             {
                 RBtnDelete_CheckedChanged(this.rBtnBrowse, new EventArgs());
             }
+            else if (this.rBtnChangeName.Checked)
+            {
+                RBtnChangeName_CheckedChanged(this.rBtnBrowse, new EventArgs());
+            }
         }       
+
+        private void RBtnChangeName_CheckedChanged(object sender, EventArgs e)
+        {
+            this.TxtUserPara_Password.Visible = !this.rBtnChangeName.Checked;
+            if (this.rBtnChangeName.Checked)
+            {
+                this.mOperationType = "changename";
+                this.Refresh_ChangeName();
+            }
+        }
 
         private void RBtnDelete_CheckedChanged(object sender, EventArgs e)
         {

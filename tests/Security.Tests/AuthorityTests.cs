@@ -69,6 +69,20 @@ namespace Security.Tests
         }
 
         [Fact]
+        public void ChangeNameCarriesTheNewNameToTheAuthoritysUsers()
+        {
+            new User("alice", "1001", FindAuthority("工程师")).New();
+            Info.Init();
+
+            Assert.Equal("ok", FindAuthority("工程师").ChangeName("技术员"));
+
+            Info.Init();
+            Assert.Null(FindAuthority("工程师"));
+            Assert.Same(FindAuthority("技术员"), FindUser("alice").UserAuthority);
+            Assert.Equal(1, LogCount("修改权限等级名", "工程师"));
+        }
+
+        [Fact]
         public void ToAuthorityReadsBackWhatToStringWrites()
         {
             Authority au = new Authority("操作员", Details(UserLoginInfo.AuthorDetailEnum.UserManagement, UserLoginInfo.AuthorDetailEnum.UserAndAuthSet), true, 15);

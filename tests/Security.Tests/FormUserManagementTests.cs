@@ -98,5 +98,16 @@ namespace Security.Tests
             detail.Checked = true;
             Assert.False(head.Checked);
         }
+
+        [Fact]
+        public void TheCardBoxIsHiddenWhileRenamingOnly()
+        {
+            Find<RadioButton>("rBtnChangeName").Checked = true;
+            Assert.False(Find<TextBox>("TxtUserPara_Password").Visible);
+            Assert.True(Find<TextBox>("txtUserName").Visible);
+
+            Find<RadioButton>("rBtnNew").Checked = true;
+            Assert.True(Find<TextBox>("TxtUserPara_Password").Visible);
+        }
     }
 }

@@ -56,5 +56,20 @@ namespace Security.Tests
             Assert.Null(FindUser("alice"));
             Assert.Equal(1, LogCount("删除用户", "alice"));
         }
+
+        [Fact]
+        public void ChangeNameKeepsTheUsersCardAndAuthority()
+        {
+            new User("alice", "1001", FindAuthority("工程师")).New();
+            Info.Init();
+
+            Assert.Equal("ok", FindUser("alice").ChangeName("alicia"));
+
+            Info.Init();
+            Assert.Null(FindUser("alice"));
+            Assert.Equal("1001", FindUser("alicia").Password);
+            Assert.Equal("工程师", FindUser("alicia").UserAuthority.Name);
+            Assert.Equal(1, LogCount("修改用户名", "alice"));
+        }
     }
 }

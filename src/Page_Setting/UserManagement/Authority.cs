@@ -187,6 +187,7 @@ namespace UserManagement
             {
                 string sql = "Update " + UserLoginInfo.mTb_AuthorData.TableName + " set AuthorName = '" + SqlText(newName) + "'";
                 sql = sql + " where AuthorName = '" + SqlText(this.Name) + "'";
+                sql = sql + ";Update " + UserLoginInfo.mTb_UserInfo.TableName + " set UserAuthorName = '" + SqlText(newName) + "' where UserAuthorName = '" + SqlText(this.Name) + "'";
                 ret = SQLiteHelp.ExecuteNonQuery(UserLoginInfo.Set_UserInfo_File, sql);
 
                 UserManageCls.mUserLoginInfo.Write_Log(UserManageCls.mUserLoginInfo.logedUser.Name, "修改权限等级名", this.Name, newName, this.Name);
