@@ -1,3 +1,4 @@
+using System.Linq;
 using UserManagement;
 using Xunit;
 
@@ -70,6 +71,19 @@ namespace Security.Tests
             Assert.Equal("1001", FindUser("alicia").Password);
             Assert.Equal("工程师", FindUser("alicia").UserAuthority.Name);
             Assert.Equal(1, LogCount("修改用户名", "alice"));
+        }
+
+        [Fact]
+        public void ToUserReadsAFiveFieldLineAndRefusesAnyOther()
+        {
+            User alice = User.ToUser("alice,1001,2026-12-11 09:30:00,管理员,1|2");
+
+            Assert.Equal("alice", alice.Name);
+            Assert.Equal("1001", alice.Password);
+            Assert.Equal(new System.DateTime(2026, 12, 11, 9, 30, 0), alice.EditTime);
+            Assert.Equal("管理员", alice.UserAuthority.Name);
+            Assert.Equal(new[] { "用户管理", "用户和权限设置" }, alice.UserAuthority.AuthorityDetailList.Select(obj => obj.AuthorDescription));
+            Assert.Null(User.ToUser("alice,1001,管理员,1|2"));
         }
     }
 }

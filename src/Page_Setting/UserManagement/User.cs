@@ -260,10 +260,10 @@ namespace UserManagement
                     DateTime editTime;
                     DateTime.TryParse(lst[2], out editTime);
                     string authorName = lst[3];
-                    string[] namelist = lst[3].Split(new char[] { '|' });
+                    string[] namelist = lst[4].Split(new char[] { '|' });
                     List<string> lstname = namelist.ToList();
                     Authority au = new Authority(authorName, lstname);
-                    User user = new User(name, pwd, au);
+                    User user = new User(name, pwd, au) { EditTime = editTime };
                     return user;
 
                 }              
