@@ -1,4 +1,5 @@
 using System.Linq;
+using DAL;
 using UserManagement;
 using Xunit;
 
@@ -43,6 +44,38 @@ namespace Security.Tests
             Assert.Equal("2002", FindUser("alice").Password);
             Assert.Equal("管理员", FindUser("alice").UserAuthority.Name);
             Assert.Equal(1, LogCount("编辑用户", "alice"));
+        }
+
+        [Fact]
+        public void LogHoldsNoCardAndAnEditOfTheCardAloneIsSaved()
+        {
+            new User("alice", "1001", FindAuthority("工程师")).New();
+            Info.Init();
+
+            Assert.Equal("ok", new User("alice", "2002", FindAuthority("工程师")).Edit());
+            Info.Init();
+            Assert.Equal("2002", FindUser("alice").Password);
+            FindUser("alice").Delete();
+
+            Assert.Equal(3, SQLiteHelp.ExecuteDataTable(UserLoginInfo.Set_UserInfo_File, "select * from UserLog").Rows.Count);
+            Assert.Empty(SQLiteHelp.ExecuteDataTable(UserLoginInfo.Set_UserInfo_File, "select * from UserLog where NewValue || OldValue like '%1001%' or NewValue || OldValue like '%2002%'").Rows);
+        }
+
+        [Fact]
+        public void AUserWhoseAuthorityIsGoneCanStillBeEditedAndDeleted()
+        {
+            new User("alice", "1001", FindAuthority("工程师")).New();
+            new User("bob", "1002", FindAuthority("工程师")).New();
+            FindAuthority("工程师").Delete();
+            Info.Init();
+            Assert.Null(FindUser("alice").UserAuthority);
+
+            Assert.Equal("ok", new User("alice", "1001", FindAuthority("管理员")).Edit());
+            Assert.Equal("ok", FindUser("bob").Delete());
+
+            Info.Init();
+            Assert.Equal("管理员", FindUser("alice").UserAuthority.Name);
+            Assert.Null(FindUser("bob"));
         }
 
         [Fact]

@@ -116,7 +116,7 @@ namespace UserManagement
                 string sttemp = au.ToString();
                 string sttemp2 = this.ToString();
                 
-                if (sttemp == sttemp2)
+                if (sttemp == sttemp2 && au.Password == this.Password)
                 {
                     ret = "信息未修改！";
                     return ret;
@@ -195,9 +195,8 @@ namespace UserManagement
         {
             string strtemp = "";
             strtemp = strtemp + this.Name + ",";
-            strtemp = strtemp + this.Password + ",";
-            strtemp = strtemp + this.UserAuthority.Name + ",";
-            strtemp = strtemp + this.UserAuthority.ToString();
+            strtemp = strtemp + this.UserAuthority?.Name + ",";
+            strtemp = strtemp + this.UserAuthority?.ToString();
 
             return strtemp;
         }
