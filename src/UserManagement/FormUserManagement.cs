@@ -596,6 +596,11 @@ namespace UserManagement
                                         UserManageCls.mUserLoginInfo.AuthorityLists.Add(tmpAuthor);
                                     }
                                 }
+                                else
+                                {
+                                    MessageBox.Show("未输入权限组名称");
+                                    return;
+                                }
                                 break;
 
                             case "edit":
@@ -649,7 +654,7 @@ namespace UserManagement
 
                                     for (int i = 0; i < UserManageCls.mUserLoginInfo.UserLists.Count; i++)
                                     {
-                                        if (UserManageCls.mUserLoginInfo.UserLists[i].UserAuthority.Name == tmpAuthor.Name)
+                                        if (UserManageCls.mUserLoginInfo.UserLists[i].UserAuthority?.Name == tmpAuthor.Name)
                                         {
                                             UserManageCls.mUserLoginInfo.UserLists[i].UserAuthority = tmpAuthor;
                                         }
@@ -745,6 +750,11 @@ namespace UserManagement
         /// <param name="e"></param>
         private void CmbAuthorityName_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (this.CmbAuthorityName.SelectedIndex < 0)
+            {
+                return;
+            }
+
             var name = CmbAuthorityName.Items[CmbAuthorityName.SelectedIndex].ToString();
             this.mSelectedAuthority = UserManageCls.mUserLoginInfo.AuthorityLists.Find(obj => obj.Name == name);
 
@@ -780,7 +790,7 @@ namespace UserManagement
 
             this.mSelectedUser = UserManageCls.mUserLoginInfo.UserLists.Find(obj => obj.Name == name);
 
-            this.CmbUserPara_AuthorityName.Text = mSelectedUser.UserAuthority.Name;
+            this.CmbUserPara_AuthorityName.Text = mSelectedUser.UserAuthority?.Name;
             this.TxtUserPara_Password.Text = mSelectedUser.Password;
         }
 

@@ -67,6 +67,13 @@ namespace Security.Tests
 
             Assert.Equal("操作员", Find<ComboBox>("CmbUserPara_AuthorityName").Text);
             Assert.Equal("1001", Find<TextBox>("TxtUserPara_Password").Text);
+
+            FindAuthority("操作员").Delete();
+            Info.Init();
+            Find<ComboBox>("CmbUserName").SelectedIndex = -1;
+            Find<ComboBox>("CmbUserName").SelectedIndex = 0;
+            Assert.Equal("", Find<ComboBox>("CmbUserPara_AuthorityName").Text);
+            Assert.Equal("1001", Find<TextBox>("TxtUserPara_Password").Text);
         }
 
         [Fact]
@@ -78,6 +85,9 @@ namespace Security.Tests
 
             Assert.True(Find<CheckBox>("ChkBoxUserManagement").Checked);
             Assert.False(Find<CheckBox>("ChkBoxUserAndAuthSet").Checked);
+
+            Find<ComboBox>("CmbAuthorityName").SelectedIndex = -1;
+            Assert.True(Find<CheckBox>("ChkBoxUserManagement").Checked);
         }
 
         [Fact]
