@@ -1,3 +1,4 @@
+using System.Configuration;
 namespace UserManagement
 {
     public static class UserManageCls
@@ -5,8 +6,8 @@ namespace UserManagement
         public static UserLoginInfo mUserLoginInfo;
 
         public const string SetUser = "Set";                    // 内置账户名，不在用户列表中显示
-        public const string DebugPassword = "20180808";         // 内置工程师卡号
-        public const string SetSupperPassword = "20181818";     // 内置管理员卡号
+        public static readonly string DebugPassword = ConfigurationManager.AppSettings["DebugPassword"];             // 内置工程师卡号，见 App.config
+        public static readonly string SetSupperPassword = ConfigurationManager.AppSettings["SetSupperPassword"];     // 内置管理员卡号，见 App.config
 
         public delegate void delegateLogedUserChange(User logedUser);
 
