@@ -156,7 +156,7 @@ namespace UserManagement
             }
 
             txtUserName.Clear();
-            CmbUserPara_AuthorityName.Text = (string)null;
+            CmbUserPara_AuthorityName.Text = null;
             TxtUserPara_Password.Clear();
         }
 
@@ -189,8 +189,8 @@ namespace UserManagement
         /// </summary>
         private void Refresh_Browse()
         {
-            this.CmbUserName.Text = (string)null;
-            this.CmbUserPara_AuthorityName.Text = (string)null;
+            this.CmbUserName.Text = null;
+            this.CmbUserPara_AuthorityName.Text = null;
             this.TxtUserPara_Password.Clear();
             this.LblUserName.Visible = true;
             this.CmbUserName.Visible = true;
@@ -217,7 +217,7 @@ namespace UserManagement
         private void Refresh_New()
         {
             txtUserName.Clear();
-            CmbUserPara_AuthorityName.Text = (string)null;
+            CmbUserPara_AuthorityName.Text = null;
             TxtUserPara_Password.Clear();
             LblUserName.Visible = true;
             CmbUserName.Visible = true;
@@ -248,8 +248,8 @@ namespace UserManagement
         /// </summary>
         private void Refresh_Edit()
         {
-            CmbUserName.Text = (string)null;
-            CmbUserPara_AuthorityName.Text = (string)null;
+            CmbUserName.Text = null;
+            CmbUserPara_AuthorityName.Text = null;
             TxtUserPara_Password.Clear();
             LblUserName.Visible = true;
             CmbUserName.Visible = true;
@@ -280,8 +280,8 @@ namespace UserManagement
         /// </summary>
         private void Refresh_Delete()
         {
-            this.CmbUserName.Text = (string)null;
-            this.CmbUserPara_AuthorityName.Text = (string)null;
+            this.CmbUserName.Text = null;
+            this.CmbUserPara_AuthorityName.Text = null;
             this.TxtUserPara_Password.Clear();
             this.LblUserName.Visible = true;
             this.CmbUserName.Visible = true;

@@ -301,8 +301,7 @@ namespace UserManagement
 
         public static Authority ToAuthority(string AuthorityStr)
         {
-            string abcstr = AuthorityStr;
-            string[] lst = abcstr.Split(new char[] { ',' });
+            string[] lst = AuthorityStr.Split(new char[] { ',' });
 
             if (lst.Count() == 2)
             {

@@ -249,8 +249,7 @@ namespace UserManagement
         {
             try
             {
-                string abcstr = userinfo;
-                string[] lst = abcstr.Split(new char[] { ',' });
+                string[] lst = userinfo.Split(new char[] { ',' });
 
                 if (lst.Count() == 5)
                 {
