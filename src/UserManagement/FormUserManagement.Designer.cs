@@ -20,7 +20,7 @@ namespace UserManagement
             this.components = new System.ComponentModel.Container();
             this.panel1 = new System.Windows.Forms.Panel();
             this.btn_RefreshUserInfo = new System.Windows.Forms.Button();
-            this.btn_userlogin = new System.Windows.Forms.Button();
+            this.btn_OK = new System.Windows.Forms.Button();
             this.gbEditMode = new Custom_Control.mGroupBox(this.components);
             this.rBtnBrowse = new System.Windows.Forms.RadioButton();
             this.rBtnPaste = new System.Windows.Forms.RadioButton();
@@ -65,7 +65,7 @@ namespace UserManagement
             // 
             this.panel1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.panel1.Controls.Add(this.btn_RefreshUserInfo);
-            this.panel1.Controls.Add(this.btn_userlogin);
+            this.panel1.Controls.Add(this.btn_OK);
             this.panel1.Controls.Add(this.gbEditMode);
             this.panel1.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel1.Location = new System.Drawing.Point(0, 0);
@@ -85,15 +85,15 @@ namespace UserManagement
             this.btn_RefreshUserInfo.UseVisualStyleBackColor = true;
             this.btn_RefreshUserInfo.Click += new System.EventHandler(this.btn_RefreshUserInfo_Click);
             // 
-            // btn_userlogin
+            // btn_OK
             // 
-            this.btn_userlogin.Location = new System.Drawing.Point(484, 19);
-            this.btn_userlogin.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
-            this.btn_userlogin.Name = "btn_userlogin";
-            this.btn_userlogin.Size = new System.Drawing.Size(105, 59);
-            this.btn_userlogin.TabIndex = 13;
-            this.btn_userlogin.Text = "确定";
-            this.btn_userlogin.UseVisualStyleBackColor = true;
+            this.btn_OK.Location = new System.Drawing.Point(484, 19);
+            this.btn_OK.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
+            this.btn_OK.Name = "btn_OK";
+            this.btn_OK.Size = new System.Drawing.Size(105, 59);
+            this.btn_OK.TabIndex = 13;
+            this.btn_OK.Text = "确定";
+            this.btn_OK.UseVisualStyleBackColor = true;
             // 
             // gbEditMode
             // 
@@ -495,7 +495,7 @@ namespace UserManagement
         private System.Windows.Forms.ComboBox CmbAuthorityName;
         private System.Windows.Forms.Label LblAuthorityName;
         private System.Windows.Forms.Panel panel1;
-        private System.Windows.Forms.Button btn_userlogin;
+        private System.Windows.Forms.Button btn_OK;
         private Custom_Control.mGroupBox gbEditMode;
         private System.Windows.Forms.RadioButton rBtnBrowse;
         private System.Windows.Forms.RadioButton rBtnPaste;

@@ -76,7 +76,7 @@ namespace UserManagement
             this.rBtnChangeName.CheckedChanged += new EventHandler(RBtnChangeName_CheckedChanged);
 
             //确认按键
-            this.btn_userlogin.Click += new EventHandler(BtnOK_Click);
+            this.btn_OK.Click += new EventHandler(BtnOK_Click);
 
             UserManageCls.eventLogedUserChanged += new UserManageCls.delegateLogedUserChange(UserManageCls_eventLogedUserChanged);
 
@@ -93,7 +93,7 @@ namespace UserManagement
             if (!UserManageCls.CheckAuthority(UserLoginInfo.AuthorDetailEnum.UserAndAuthSet))
             {
                 this.gbEditMode.Enabled = false;
-                this.btn_userlogin.Enabled = false;
+                this.btn_OK.Enabled = false;
                 this.gbUserPara.Enabled = false;
                 this.gbAuthorityPara.Enabled = false;
 
@@ -104,7 +104,7 @@ namespace UserManagement
             else
             {
                 this.gbEditMode.Enabled = true;
-                this.btn_userlogin.Enabled = true;
+                this.btn_OK.Enabled = true;
                 this.gbUserPara.Enabled = true;
                 this.gbAuthorityPara.Enabled = true;
             }
@@ -112,7 +112,7 @@ namespace UserManagement
 
         private void FrmUserManagement_Load(object sender, EventArgs e)
         {
-            this.InitCmdUserName();
+            this.InitCmbUserName();
             this.InitCmbAuthorityName();
             this.InitCmbUserPara_AuthorityName();
 
@@ -143,7 +143,7 @@ namespace UserManagement
             }
         }
 
-        private void InitCmdUserName()
+        private void InitCmbUserName()
         {
             CmbUserName.Items.Clear();
 
@@ -739,7 +739,7 @@ namespace UserManagement
 
             this.InitCmbAuthorityName();
             this.InitCmbUserPara_AuthorityName();
-            this.InitCmdUserName();
+            this.InitCmbUserName();
             UserManageCls.mUserLoginInfo.Init();
         }
 
@@ -831,7 +831,7 @@ namespace UserManagement
                 UserManageCls.mUserLoginInfo.Init();
                 this.InitCmbAuthorityName();
                 this.InitCmbUserPara_AuthorityName();
-                this.InitCmdUserName();
+                this.InitCmbUserName();
                 MessageBox.Show("刷新用户信息完成!");
             }
             catch (Exception ex)

@@ -46,11 +46,11 @@ namespace Security.Tests
         public void EditingIsEnabledOnlyForACardWhoseAuthorityHoldsUserAndAuthSet()
         {
             Assert.True(Find<Control>("gbEditMode").Enabled);
-            Assert.True(Find<Control>("btn_userlogin").Enabled);
+            Assert.True(Find<Control>("btn_OK").Enabled);
 
             UserManageCls.Login("unknown");
             Assert.False(Find<Control>("gbEditMode").Enabled);
-            Assert.False(Find<Control>("btn_userlogin").Enabled);
+            Assert.False(Find<Control>("btn_OK").Enabled);
             Assert.False(Find<Control>("gbAuthorityPara").Enabled);
 
             UserManageCls.Login(UserManageCls.DebugPassword);

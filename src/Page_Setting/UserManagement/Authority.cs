@@ -25,12 +25,12 @@ namespace UserManagement
             Name = name;
             AuthorityDetailList = new List<AuthorityDetail>();
             LogOutime = 10;
-            var temp2= from t in lst
+            var details= from t in lst
             where t != ""
                        select
                            UserManageCls.mUserLoginInfo.AuthorityDetailLists.Find(obj => obj.AuthorIndex.ToString() == t);
 
-            foreach (var i in temp2)
+            foreach (var i in details)
             {
                 AuthorityDetailList.Add(i);
             }
